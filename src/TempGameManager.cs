@@ -73,6 +73,17 @@ public class TempGameManager : MonoBehaviour
             deactivation.isStatic = true;
         }
     }
+    /// <summary>
+    /// The form that Invoke calls: hands TurnToStatic each object that an Env*Instantiation method
+    /// places the environment copy under. Inactive ones hold no colliders that it would find.
+    /// </summary>
+    private void TurnToStatic()
+    {
+        TurnToStatic(Env1);
+        TurnToStatic(Env2Parent);
+        TurnToStatic(Env3Parent);
+        TurnToStatic(Env4Parent);
+    }
     void Awake()
     {
         Instance = this;

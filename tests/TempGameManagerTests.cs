@@ -77,4 +77,20 @@ public class TempGameManagerTests
         Start(2);
         Assert.Equal(shown + 1, ad.InterstitialsShown);
     }
+
+    [Fact]
+    public void ThreeSecondsAfterTheStartTheCopysMeshColliderObjectsTurnStatic_ExceptOnLevel5()
+    {
+        var scene = Start(4);
+        var copy = scene.EnvironmentCopy();
+        Time.Pass(2f);
+        Assert.Empty(LevelScene.StaticNames(copy));
+        Time.Pass(1f);
+        Assert.Equal(new[] { "Ground", "Rock" }, LevelScene.StaticNames(copy));
+        Assert.Empty(LevelScene.StaticNames(scene.EnvPrefabs[2]));
+
+        var level5 = Start(5);
+        Time.Pass(3f);
+        Assert.Empty(LevelScene.StaticNames(level5.EnvironmentCopy()));
+    }
 }
