@@ -177,7 +177,7 @@ public class TempGameManager : MonoBehaviour
             Env4.gameObject.SetActive(true);
             // Level 5 is the only branch that does not schedule the delayed TurnToStatic call.
             ActivateLevel();
-            Control.transform.localRotation = new Quaternion(0f, 204.766f, 0f, 1f);
+            Control.transform.localEulerAngles = new Vector3(0f, 204.766f, 0f);
             Control.transform.parent = null;
             Control.transform.localPosition = Player_Positions_AcordToLevel[4];
             RenderSettings.skybox = Skybox_According_To_Level[3];
