@@ -349,16 +349,16 @@ public class TempGameManager : MonoBehaviour
     /// </summary>
     void Env1Instantiation()
     {
-        GameObject ab = Instantiate(
+        GameObject clone = Instantiate(
                  InstantiateEnv1,
                  new Vector3(0f, 0f, 0f),
                 transform.rotation);
         // Assigning parent keeps the world pose, so the local values must be reset after this line
         // and not before it.
-        ab.transform.parent = Env1.transform;
-        ab.transform.localPosition = Vector3.zero;
-        ab.transform.localEulerAngles = Vector3.zero;
-        ab.transform.localScale = new Vector3(1f, 1f, 1f);
+        clone.transform.parent = Env1.transform;
+        clone.transform.localPosition = Vector3.zero;
+        clone.transform.localEulerAngles = Vector3.zero;
+        clone.transform.localScale = new Vector3(1f, 1f, 1f);
 
     }
     /// <summary>
@@ -366,14 +366,14 @@ public class TempGameManager : MonoBehaviour
     /// </summary>
     void Env2Instantiation()
     {
-        GameObject ab = Instantiate(
+        GameObject clone = Instantiate(
                  InstantiateEnv2,
                  new Vector3(0f, 0f, 0f),
                 transform.rotation);
-        ab.transform.parent = Env2Parent.transform;
-        ab.transform.localPosition = Vector3.zero;
-        ab.transform.localEulerAngles = Vector3.zero;
-        ab.transform.localScale = new Vector3(1f, 1f, 1f);
+        clone.transform.parent = Env2Parent.transform;
+        clone.transform.localPosition = Vector3.zero;
+        clone.transform.localEulerAngles = Vector3.zero;
+        clone.transform.localScale = new Vector3(1f, 1f, 1f);
     }
 
     /// <summary>
@@ -381,28 +381,28 @@ public class TempGameManager : MonoBehaviour
     /// </summary>
     void Env3Instantiation()
     {
-        GameObject ab = Instantiate(
+        GameObject clone = Instantiate(
                  InstantiateEnv3,
                  new Vector3(0f, 0f, 0f),
                 transform.rotation);
-        ab.transform.parent = Env3Parent.transform;
-        ab.transform.localPosition = Vector3.zero;
-        ab.transform.localEulerAngles = Vector3.zero;
-        ab.transform.localScale = new Vector3(1f, 1f, 1f);
+        clone.transform.parent = Env3Parent.transform;
+        clone.transform.localPosition = Vector3.zero;
+        clone.transform.localEulerAngles = Vector3.zero;
+        clone.transform.localScale = new Vector3(1f, 1f, 1f);
     }
     /// <summary>
     /// Same as Env1Instantiation, but the clone is parented to Env4Parent.
     /// </summary>
     void Env4Instantiation()
     {
-        GameObject ab = Instantiate(
+        GameObject clone = Instantiate(
                  InstantiateEnv4,
                  new Vector3(0f, 0f, 0f),
                 transform.rotation);
-        ab.transform.parent = Env4Parent.transform;
-        ab.transform.localPosition = Vector3.zero;
-        ab.transform.localEulerAngles = Vector3.zero;
-        ab.transform.localScale = new Vector3(1f, 1f, 1f);
+        clone.transform.parent = Env4Parent.transform;
+        clone.transform.localPosition = Vector3.zero;
+        clone.transform.localEulerAngles = Vector3.zero;
+        clone.transform.localScale = new Vector3(1f, 1f, 1f);
     }
 
     /// <summary>
