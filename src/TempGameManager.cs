@@ -351,14 +351,14 @@ public class TempGameManager : MonoBehaviour
     {
         GameObject clone = Instantiate(
                  InstantiateEnv1,
-                 new Vector3(0f, 0f, 0f),
+                 Vector3.zero,
                 transform.rotation);
         // Assigning parent keeps the world pose, so the local values must be reset after this line
         // and not before it.
         clone.transform.parent = Env1.transform;
         clone.transform.localPosition = Vector3.zero;
         clone.transform.localEulerAngles = Vector3.zero;
-        clone.transform.localScale = new Vector3(1f, 1f, 1f);
+        clone.transform.localScale = Vector3.one;
 
     }
     /// <summary>
@@ -368,12 +368,12 @@ public class TempGameManager : MonoBehaviour
     {
         GameObject clone = Instantiate(
                  InstantiateEnv2,
-                 new Vector3(0f, 0f, 0f),
+                 Vector3.zero,
                 transform.rotation);
         clone.transform.parent = Env2Parent.transform;
         clone.transform.localPosition = Vector3.zero;
         clone.transform.localEulerAngles = Vector3.zero;
-        clone.transform.localScale = new Vector3(1f, 1f, 1f);
+        clone.transform.localScale = Vector3.one;
     }
 
     /// <summary>
@@ -383,12 +383,12 @@ public class TempGameManager : MonoBehaviour
     {
         GameObject clone = Instantiate(
                  InstantiateEnv3,
-                 new Vector3(0f, 0f, 0f),
+                 Vector3.zero,
                 transform.rotation);
         clone.transform.parent = Env3Parent.transform;
         clone.transform.localPosition = Vector3.zero;
         clone.transform.localEulerAngles = Vector3.zero;
-        clone.transform.localScale = new Vector3(1f, 1f, 1f);
+        clone.transform.localScale = Vector3.one;
     }
     /// <summary>
     /// Same as Env1Instantiation, but the clone is parented to Env4Parent.
@@ -397,12 +397,12 @@ public class TempGameManager : MonoBehaviour
     {
         GameObject clone = Instantiate(
                  InstantiateEnv4,
-                 new Vector3(0f, 0f, 0f),
+                 Vector3.zero,
                 transform.rotation);
         clone.transform.parent = Env4Parent.transform;
         clone.transform.localPosition = Vector3.zero;
         clone.transform.localEulerAngles = Vector3.zero;
-        clone.transform.localScale = new Vector3(1f, 1f, 1f);
+        clone.transform.localScale = Vector3.one;
     }
 
     /// <summary>
