@@ -66,11 +66,10 @@ public class TempGameManager : MonoBehaviour
     private void TurnToStatic(GameObject obj)
     {
 
-        var meshes = obj.GetComponentsInChildren<MeshCollider>();
-        for (int i = 0; i < meshes.Length; i++)
+        var colliders = obj.GetComponentsInChildren<MeshCollider>();
+        for (int i = 0; i < colliders.Length; i++)
         {
-            var deactivation = meshes[i].transform.gameObject; //Get the GameObject, to which the collider belongs.
-            deactivation.isStatic = true;
+            colliders[i].gameObject.isStatic = true;
         }
     }
     /// <summary>
